@@ -583,7 +583,10 @@ namespace EvnoRa
         }
         private void btnSave_Click(object sender, EventArgs e)
         {
-            SaveReport();
+            if (ValidateData())
+            {
+                SaveReport();
+            }
         }
         /// <summary>
         /// Writes all three XML files and the per-code configuration. Returns false when the user

@@ -735,7 +735,7 @@ namespace EvnoRa
             // picker cannot be emptied and keeps its value.
             if (m_cb_k151.Value != "04")
             {
-                H005.Text = "";
+                H005.SelectedIndex = -1;
                 Q003.Text = "";
                 Q001_3.Text = "";
             }
