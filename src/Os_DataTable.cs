@@ -70,24 +70,23 @@ namespace EvnoRa
         public List<Dictionary<string, string>> GetTableViewData()
         {
             Dictionary<string, Dictionary<string, string>> tables = new Dictionary<string, Dictionary<string, string>>();
+            foreach (Os_DataField f in m_template.Values)
+            {
+                if (f.Type == "code")
+                {
+                    tables.Add(f.Name, GetTranslatorTable(f.Name));
+                }
+            }
             List<Dictionary<string, string>> view = new List<Dictionary<string, string>>();
             for (int i = 0; i < m_rows.Count; i++)
             {
                 Dictionary<string, string> v = new Dictionary<string, string>(m_rows[i]);
-                foreach (Os_DataField f in m_template.Values)
+                foreach (KeyValuePair<string, Dictionary<string, string>> t in tables)
                 {
-                    if (f.Type != "code")
-                    {
-                        continue;
-                    }
-                    if (!tables.ContainsKey(f.Name))
-                    {
-                        tables.Add(f.Name, GetTranslatorTable(f.Name));
-                    }
                     string text;
-                    if (tables[f.Name].TryGetValue(v[f.Name], out text))
+                    if (t.Value.TryGetValue(v[t.Key], out text))
                     {
-                        v[f.Name] = text;
+                        v[t.Key] = text;
                     }
                 }
                 v["row"] = (i + 1).ToString();

@@ -85,7 +85,9 @@ namespace EvnoRa
             }
         }
         /// <summary>
-        /// Writes the controls back: a new row is appended, an edited one replaced.
+        /// Writes the controls back: a new row is appended, an edited one replaced. The dialog
+        /// result is set only then, because Mono closes a modal form as soon as it is set, and the
+        /// dialog's FormClosed handler detaches this one.
         /// </summary>
         protected void OKBtn_Click(object sender, EventArgs e)
         {
@@ -122,6 +124,7 @@ namespace EvnoRa
             {
                 m_data.Rows[m_row - 1] = values;
             }
+            this.DialogResult = DialogResult.OK;
         }
         /// <summary>
         /// Lets through digits, one decimal point and control keys.

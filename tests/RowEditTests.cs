@@ -40,6 +40,7 @@ namespace EvnoRa.Tests
         private void Accept(EvnoRaRowEditForm d)
         {
             ((Button)d.Controls["OKBtn"]).PerformClick();
+            Assert.AreEqual(DialogResult.OK, d.DialogResult);
             d.Dispose();
             Helper.Call(m_form, "LoadData");
             Helper.Call(m_form, "Q001_1_TextChanged", m_form, EventArgs.Empty);
