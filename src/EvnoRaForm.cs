@@ -408,10 +408,11 @@ namespace EvnoRa
         }
         /// <summary>
         /// Resets every report field and the rows. The change handler is muted meanwhile, so
-        /// clearing does not set m_bchanged.
+        /// clearing does not set m_bchanged, and the emptied report counts as unchanged.
         /// </summary>
         private void ClearLoadedReport()
         {
+            m_bchanged = false;
             m_bclearing = true;
             m_sreportpath = "";
             this.NFPNAME.Text = "";

@@ -581,7 +581,7 @@ namespace EvnoRa
             // 
             // EvnoRaRowEditForm
             // 
-            this.AcceptButton = this.CancelBtn;
+            this.AcceptButton = this.OKBtn;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.CancelBtn;

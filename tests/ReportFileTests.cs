@@ -94,6 +94,15 @@ namespace EvnoRa.Tests
             Assert.AreEqual(Helper.Data(saved).Rows, t.Rows);
             saved.Dispose();
             f.Dispose();
+
+            // Past the discard prompt, a report of another code goes in without a second prompt.
+            EvnoRaForm g = Helper.OpenForm("11111111", "12345678");
+            Helper.Text(g, "Q001_1", "Незбережене");
+            Helper.Call(g, "ClearLoadedReport");
+            Assert.IsFalse(Helper.Get<bool>(g, "m_bchanged"));
+            Helper.Get<ComboBoxHelper>(g, "m_cb_edrpou").Value = "12345678";
+            Assert.AreEqual("12345678", Helper.Get<string>(g, "m_sedrpou"));
+            g.Dispose();
         }
 
         [Test]

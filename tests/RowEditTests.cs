@@ -37,9 +37,16 @@ namespace EvnoRa.Tests
             Application.DoEvents();
             return d;
         }
-        private void Accept(EvnoRaRowEditForm d)
+        private void Accept(EvnoRaRowEditForm d, bool enter = false)
         {
-            ((Button)d.Controls["OKBtn"]).PerformClick();
+            if (enter)
+            {
+                Helper.Call(d, "ProcessDialogKey", Keys.Enter);
+            }
+            else
+            {
+                ((Button)d.Controls["OKBtn"]).PerformClick();
+            }
             Assert.AreEqual(DialogResult.OK, d.DialogResult);
             d.Dispose();
             Helper.Call(m_form, "LoadData");
@@ -101,7 +108,7 @@ namespace EvnoRa.Tests
             Assert.AreEqual(new DateTime(2020, 3, 5), ((DateTimePicker)d.Controls["Q007"]).Value.Date);
             Assert.IsTrue(((CheckBox)d.Controls["H003"]).Checked);
             Helper.Text(d, "Q001_1", "Другий змінений");
-            Accept(d);
+            Accept(d, true);
 
             Assert.AreEqual(2, Helper.Data(m_form).Rows.Count);
             Assert.AreEqual("Другий змінений", GridName(1));
