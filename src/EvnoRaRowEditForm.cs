@@ -1,7 +1,5 @@
 using System;
 
-using EvnoRa;
-
 namespace EvnoRa
 {
     /// <summary>
@@ -678,13 +676,13 @@ namespace EvnoRa
             m_cb_k151.LoadData(Data.GetTranslatorTable("K151"));
             c.Add("K151", m_cb_k151);
 
-            ComboBoxHelper comboBoxHelper = new ComboBoxHelper(K040);
-            comboBoxHelper.LoadData(Data.GetTranslatorTable("K040"));
-            c.Add("K040", comboBoxHelper);
+            ComboBoxHelper cb_k040 = new ComboBoxHelper(K040);
+            cb_k040.LoadData(Data.GetTranslatorTable("K040"));
+            c.Add("K040", cb_k040);
             
-            ComboBoxHelper comboBoxHelper2 = new ComboBoxHelper(H005);
-            comboBoxHelper2.LoadData(Data.GetTranslatorTable("H005"));
-            c.Add("H005", comboBoxHelper2);
+            ComboBoxHelper cb_h005 = new ComboBoxHelper(H005);
+            cb_h005.LoadData(Data.GetTranslatorTable("H005"));
+            c.Add("H005", cb_h005);
 
             // Row values are applied only after all four combos are registered, so their codes
             // resolve against loaded code lists.
