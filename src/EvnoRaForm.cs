@@ -369,14 +369,14 @@ namespace EvnoRa
         }
         private XmlDocument LoadReportFile(string xmlpath)
         {
-            XmlDocument o12xml = new XmlDocument();
+            XmlDocument xdoc = new XmlDocument();
             // With no resolver, external DTDs and entities referenced by the file are not fetched.
-            o12xml.XmlResolver = null;
+            xdoc.XmlResolver = null;
             if (System.IO.File.Exists(xmlpath))
             {
                 try
                 {
-                    o12xml.Load(xmlpath);
+                    xdoc.Load(xmlpath);
                 }
                 catch (Exception e)
                 {
@@ -384,7 +384,7 @@ namespace EvnoRa
                     return null;
                 }
             }
-            return o12xml;
+            return xdoc;
         }
         /// <summary>
         /// Fills edrpou and reportdate only when NBUSTATREPORT/HEAD exists. Otherwise it leaves

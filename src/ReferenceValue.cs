@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using System.Xml;
-using EvnoRa;
 
 namespace EvnoRa
 {
@@ -34,12 +33,12 @@ namespace EvnoRa
             if (!node.HasChildNodes)
                 return false;
 
-            XmlNode kvedv = node.SelectSingleNode(refname);
-            if (kvedv == null)
+            XmlNode section = node.SelectSingleNode(refname);
+            if (section == null)
                 return false;
 
             String key, val;
-            foreach (XmlNode n in kvedv.ChildNodes)
+            foreach (XmlNode n in section.ChildNodes)
             {
                 key = Misc.ToStringSafe(n.Attributes["key"]);
                 val = Misc.ToStringSafe(n.Attributes["value"]);
