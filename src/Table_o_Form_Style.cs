@@ -19,9 +19,7 @@ namespace EvnoRa
                                                                 new MeldatoGridColumn(name:"Q001_1", width:150),
                                                                 new MeldatoGridColumn(name:"K151", width:100),
                                                                 new MeldatoGridColumn(name:"Q002_1",width:50),
-                                                                new MeldatoGridColumn(name:"H003", type: MeldatoGridColumn.MeldatoGridColumnType.Bool)
-                                                                {
-                                                                },
+                                                                new MeldatoGridColumn(name:"H003", type: MeldatoGridColumn.MeldatoGridColumnType.Bool),
                                                                 new MeldatoGridColumn(name:"H004", type: MeldatoGridColumn.MeldatoGridColumnType.Bool),
                                                                 new MeldatoGridColumn(name:"K040", width:100),
                                                                 new MeldatoGridColumn(name:"Q002_2",width:100),
