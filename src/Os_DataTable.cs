@@ -242,20 +242,21 @@ namespace EvnoRa
         /// </summary>
         public void GeneratePrintDod2(Stream strm, Dictionary<string, string> values)
         {
+            List<Dictionary<string, string>> rows = GetTableViewData();
             string doc = FillTemplate(EvnoRaRes.print_dod2, values);
-            doc = doc.Replace("%ROWS%", FillRows(EvnoRaRes.print_dod2_row));
-            doc = doc.Replace("%ROWST2%", FillRows(EvnoRaRes.print_dod2_rowt2));
+            doc = doc.Replace("%ROWS%", FillRows(EvnoRaRes.print_dod2_row, rows));
+            doc = doc.Replace("%ROWST2%", FillRows(EvnoRaRes.print_dod2_rowt2, rows));
             WriteDoc(strm, doc);
         }
         public void GeneratePrintDod3(Stream strm, Dictionary<string, string> values)
         {
             string doc = FillTemplate(EvnoRaRes.print_dod3, values);
-            WriteDoc(strm, doc.Replace("%ROWS%", FillRows(EvnoRaRes.print_dod3_row)));
+            WriteDoc(strm, doc.Replace("%ROWS%", FillRows(EvnoRaRes.print_dod3_row, GetTableViewData())));
         }
-        private string FillRows(string template)
+        private string FillRows(string template, List<Dictionary<string, string>> rows)
         {
             StringBuilder sb = new StringBuilder();
-            foreach (Dictionary<string, string> r in GetTableViewData())
+            foreach (Dictionary<string, string> r in rows)
             {
                 sb.Append(FillTemplate(template, r));
             }
